@@ -1,0 +1,24 @@
+using UnityEngine;
+using System;
+
+public class GameObjectHelper : MonoBehaviour {
+    public Action ActiveCallback;
+    public Action DisableCallback;
+    public Action DestoryCallback;
+
+	/// <summary>
+	/// Each callback is optional, and unassigned ones are skipped.
+	/// </summary>
+	public void OnEnable() {
+        if (ActiveCallback != null) ActiveCallback();
+
+    }
+
+    public void OnDisable() {
+        if (DisableCallback != null) DisableCallback();
+    }
+
+    public void OnDestroy() {
+        if (DestoryCallback != null) DestoryCallback();
+    }
+}

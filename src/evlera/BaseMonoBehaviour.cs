@@ -1,0 +1,55 @@
+using UnityEngine;
+
+namespace evlera
+{
+    /// <summary>
+    /// Forwards Unity's Awake, Start, Update and OnDestroy to virtual hooks that subclasses
+    /// override.
+    /// </summary>
+    public class BaseMonoBehaviour : MonoBehaviour
+    {
+        private void Awake()
+        {
+            Init();
+        }
+
+        private void Start()
+        {
+            StartView();
+        }
+
+        private void Update()
+        {
+            UpateView();
+        }
+
+        private void OnDestroy()
+        {
+            NotifyDestroy();
+        }
+
+        /// <summary>
+        /// Loads the Bootstrap scene if it is not already loaded. Overrides that don't call
+        /// base.Init lose this.
+        /// </summary>
+        public virtual void Init()
+        {
+            if (!LoadSceneHelper.IsLoadedScene("Bootstrap"))
+            {
+                LoadSceneHelper.Load("Bootstrap");
+            }
+        }
+
+        protected virtual void StartView()
+        {
+        }
+
+        protected virtual void UpateView()
+        {
+        }
+
+        public virtual void NotifyDestroy()
+        {
+        }
+    }
+}

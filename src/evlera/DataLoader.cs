@@ -1,0 +1,36 @@
+using UnityEngine;
+
+namespace evlera
+{
+    public class DataLoader
+    {
+        public DataLoader()
+        {
+        }
+
+        /// <summary>
+        /// Each asset is optional. If it is not found under Resources, the manager's models keep
+        /// whatever they held before.
+        /// </summary>
+        public void LoadMasterData()
+        {
+            // マスターアイテムロード
+            var scriptableObject = Resources.Load<MaItemScriptableObject>("ScriptableObjects/MaItems");
+            if (scriptableObject != null)
+            {
+                MaItemModelManager.Instance.MaItemModels = scriptableObject.maItemModels;
+            }
+
+            // マスターステージロード
+            var stageScriptableObject = Resources.Load<MaStageScriptableObject>("ScriptableObjects/MaStages");
+            if (stageScriptableObject != null)
+            {
+                MaStageModelManager.Instance.MaStageModels = stageScriptableObject.maStageModels;
+            }
+        }
+
+        public void LoadUserData()
+        {
+        }
+    }
+}
