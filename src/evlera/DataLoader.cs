@@ -29,8 +29,12 @@ namespace evlera
             }
         }
 
+        /// <summary>
+        /// Loads the saved language, or the device's when none is saved.
+        /// </summary>
         public void LoadUserData()
         {
+            MonoSingleton<LocalizeManager>.Instance.SetLanguage();
         }
     }
 }

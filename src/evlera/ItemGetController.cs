@@ -73,13 +73,13 @@ namespace evlera
             }
 
             var isHavingItem = false;
-            // The item is granted only if the player already holds one with the same itemId; the
-            // first match is enough.
+            // The item is granted only if the player already holds the one with conditionalItemId;
+            // the first match is enough.
             foreach (var itemObj in stageSceneController.UserItems)
             {
                 var itemPrefabController = itemObj.GetComponent<ItemPrefabController>();
                 //アイテムを持っていた場合
-                if (itemPrefabController.itemId == itemId)
+                if (itemPrefabController.itemId == conditionalItemId)
                 {
                     stageSceneController.ItemGetDialog(itemId);
                     isHavingItem = true;

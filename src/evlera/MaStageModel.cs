@@ -27,4 +27,18 @@ namespace evlera
         public string hint2_en;
         public string hint3_en;
     }
+
+    public class MaStageModelManager : MonoSingleton<MaStageModelManager>
+    {
+        public List<MaStageModel> MaStageModels;
+    }
+
+    /// <summary>
+    /// ステージ全体のスクリプタブルオブジェクト
+    /// </summary>
+    public class MaStageScriptableObject : ScriptableObject
+    {
+        [SerializeField]
+        public List<MaStageModel> maStageModels = new List<MaStageModel>();
+    }
 }

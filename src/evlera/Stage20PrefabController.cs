@@ -52,7 +52,7 @@ namespace evlera
             // Key N opens its target only once key N-1 or a later one has been obtained. For
             // example, key 3 needs openKeyCount of at least 2, and any number outside 2 to 7 that
             // passes still does nothing.
-            if (keyNum - 1 >= openKeyCount)
+            if (openKeyCount >= keyNum - 1)
             {
                 switch (keyNum)
                 {

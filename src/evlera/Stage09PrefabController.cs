@@ -1,0 +1,7 @@
+namespace evlera
+{
+    public class Stage09PrefabController : StagePrefabController
+    {
+        public bool IsSuccessFlg { get; set; }
+    }
+}
