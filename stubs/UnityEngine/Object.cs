@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -162,6 +163,12 @@ namespace UnityEngine
         {
             var component = (Component)Activator.CreateInstance(type, true);
             component.gameObject = this;
+            // As a scene's serialized data does, a serialized list field never starts null.
+            for (var declaring = type; declaring != null; declaring = declaring.BaseType)
+                foreach (var f in declaring.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if ((f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && f.GetValue(component) == null
+                        && f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>))
+                        f.SetValue(component, Activator.CreateInstance(f.FieldType));
             if (component is Transform t) { ReplaceTransform(t); return t; }
             if (component is UI.Graphic && !(transform is RectTransform)) ReplaceTransform(new RectTransform { gameObject = this });
             components.Add(component);
