@@ -16,6 +16,9 @@ public class iTween : MonoBehaviour
     private Dictionary<string, object> args;
     private bool rotate;
     private bool isLocal;
+    private float delay;
+    private float time;
+    private EaseType ease;
     private float elapsed;
     private bool running;
     private Vector3 from;
@@ -45,6 +48,9 @@ public class iTween : MonoBehaviour
         tween.args = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         foreach (DictionaryEntry entry in args) tween.args[(string)entry.Key] = entry.Value;
         tween.isLocal = tween.args.TryGetValue("islocal", out var local) && (bool)local;
+        tween.delay = tween.Number("delay", 0f);
+        tween.time = tween.Number("time", 1f);
+        tween.ease = tween.args.TryGetValue("easetype", out var ease) ? (EaseType)ease : EaseType.easeOutExpo;
     }
 
     private float Number(string key, float fallback)
@@ -71,7 +77,6 @@ public class iTween : MonoBehaviour
     private void Update()
     {
         elapsed += Time.deltaTime;
-        float delay = Number("delay", 0f);
         if (elapsed < delay) return;
         if (!running)
         {
@@ -79,7 +84,6 @@ public class iTween : MonoBehaviour
             from = Current;
             to = new Vector3(Number("x", from.x), Number("y", from.y), Number("z", from.z));
         }
-        float time = Number("time", 1f);
         float t = time > 0f ? Math.Min((elapsed - delay) / time, 1f) : 1f;
         Current = from + (to - from) * Ease(t);
         if (t < 1f) return;
@@ -94,7 +98,6 @@ public class iTween : MonoBehaviour
 
     private float Ease(float t)
     {
-        var ease = args.TryGetValue("easetype", out var value) ? (EaseType)value : EaseType.easeOutExpo;
         if (ease == EaseType.easeInOutQuart)
             return t < 0.5f ? 8f * t * t * t * t : 1f - (float)Math.Pow(-2f * t + 2f, 4) / 2f;
         return t >= 1f ? 1f : 1f - (float)Math.Pow(2, -10f * t);

@@ -191,7 +191,7 @@ namespace UnityEngine
         public T GetComponent<T>()
         {
             foreach (var c in components)
-                if (c is T found && c) return found;
+                if (c is T found) return found;
             return default(T);
         }
 

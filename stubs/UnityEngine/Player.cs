@@ -13,7 +13,7 @@ namespace UnityEngine
         internal static readonly List<Behaviour> behaviours = new List<Behaviour>();
         private static readonly List<Coroutine> coroutines = new List<Coroutine>();
         private static List<Action> nextFrame = new List<Action>();
-        private static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
+        private static readonly Dictionary<(Type, string, int), MethodInfo> messages = new Dictionary<(Type, string, int), MethodInfo>();
 
         /// <summary>
         /// Runs one frame of the given length: actions queued for it, pending Starts, Updates, then
@@ -70,7 +70,7 @@ namespace UnityEngine
         // The most derived method of that name, private ones included; parameterCount -1 takes any.
         internal static MethodInfo FindMethod(Type type, string name, int parameterCount)
         {
-            if (messages.TryGetValue((type, name + parameterCount), out var found)) return found;
+            if (messages.TryGetValue((type, name, parameterCount), out var found)) return found;
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
             for (var t = type; t != null && found == null; t = t.BaseType)
                 foreach (var m in t.GetMethods(flags))
@@ -79,7 +79,7 @@ namespace UnityEngine
                         found = m;
                         break;
                     }
-            messages[(type, name + parameterCount)] = found;
+            messages[(type, name, parameterCount)] = found;
             return found;
         }
 
