@@ -219,7 +219,7 @@ namespace UnityEngine
         {
             get
             {
-                var config = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                var config = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.DoNotVerify);
                 return Path.Combine(config, "unity3d", "DefaultCompany", "evlera");
             }
         }
