@@ -18,6 +18,12 @@ public class FirebaseCloudMessageManager : MonoBehaviour
         FirebaseMessaging.MessageReceived += OnMessageReceived;
     }
 
+    public void OnDestroy()
+    {
+        FirebaseMessaging.TokenReceived -= OnTokenReceived;
+        FirebaseMessaging.MessageReceived -= OnMessageReceived;
+    }
+
     public void OnTokenReceived(object sender, TokenReceivedEventArgs token)
     {
         // The full registration token goes into the log.
