@@ -19,20 +19,19 @@ public class Outline8 : ModifiedShadow
             verts.Capacity = count;
         }
         int start = verts.Count;
-        int num = 0;
+        int blockStart = 0;
         for (int i = -1; i <= 1; i++)
         {
             for (int j = -1; j <= 1; j++)
             {
                 // The center cell has zero offset, which leaves eight directions.
                 if (i == 0 && j == 0) continue;
-                
-                    // Each call covers a block the size of the original vertex count, starting
-                    // where the previous block ended.
-                    var num2 = num + start;
-                    base.ApplyShadow(verts, effectColor, num, num2, effectDistance.x * i, effectDistance.y * j);
-                    num = num2;
-                
+
+                // Each call covers a block the size of the original vertex count, starting
+                // where the previous block ended.
+                var blockEnd = blockStart + start;
+                ApplyShadow(verts, effectColor, blockStart, blockEnd, effectDistance.x * i, effectDistance.y * j);
+                blockStart = blockEnd;
             }
         }
     }

@@ -105,10 +105,10 @@ namespace UnityEngine.UI
         {
             // Reserves room for one copy of every current vertex, so the appends in the loop do
             // not grow the list repeatedly.
-            int num = verts.Count * 2;
-            if (verts.Capacity < num)
+            int capacity = verts.Count * 2;
+            if (verts.Capacity < capacity)
             {
-                verts.Capacity = num;
+                verts.Capacity = capacity;
             }
             for (int i = start; i < end; i++)
             {
@@ -118,15 +118,15 @@ namespace UnityEngine.UI
                 position.x += x;
                 position.y += y;
                 uivertex.position = position;
-                Color32 color2 = color;
+                Color32 shadowColor = color;
                 if (this.m_UseGraphicAlpha)
                 {
                     // The shadow alpha is scaled by the source vertex alpha. For example, an
                     // effect alpha of 128 on a vertex with alpha 255 gives 128, and on alpha 0
                     // gives 0.
-                    color2.a = (byte)(color2.a * verts[i].color.a / 255);
+                    shadowColor.a = (byte)(shadowColor.a * verts[i].color.a / 255);
                 }
-                uivertex.color = color2;
+                uivertex.color = shadowColor;
                 verts[i] = uivertex;
             }
         }
@@ -144,7 +144,7 @@ namespace UnityEngine.UI
                 preferredTextScale = (float)text.cachedTextGenerator.fontSizeUsedForBestFit / (text.resizeTextMaxSize - 1);
             }
 
-            var flagDistance = preferredTextScale * this.effectDistance;
+            var scaledDistance = preferredTextScale * this.effectDistance;
 
             var verts = new List<UIVertex>();
             vh.GetUIVertexStream(verts);
@@ -155,42 +155,42 @@ namespace UnityEngine.UI
             int end = verts.Count;
 
             // up right
-            this.ApplyShadow(verts, this.effectColor, start, verts.Count, flagDistance.x, flagDistance.y);
+            this.ApplyShadow(verts, this.effectColor, start, verts.Count, scaledDistance.x, scaledDistance.y);
             start = end;
             end = verts.Count;
 
             // down right
-            this.ApplyShadow(verts, this.effectColor, start, verts.Count, flagDistance.x, -flagDistance.y);
+            this.ApplyShadow(verts, this.effectColor, start, verts.Count, scaledDistance.x, -scaledDistance.y);
             start = end;
             end = verts.Count;
 
             // up left
-            this.ApplyShadow(verts, this.effectColor, start, verts.Count, -flagDistance.x, flagDistance.y);
+            this.ApplyShadow(verts, this.effectColor, start, verts.Count, -scaledDistance.x, scaledDistance.y);
             start = end;
             end = verts.Count;
 
             // down left
-            this.ApplyShadow(verts, this.effectColor, start, verts.Count, -flagDistance.x, -flagDistance.y);
+            this.ApplyShadow(verts, this.effectColor, start, verts.Count, -scaledDistance.x, -scaledDistance.y);
             start = end;
             end = verts.Count;
 
             // right
-            this.ApplyShadow(verts, this.effectColor, start, verts.Count, flagDistance.x, 0);
+            this.ApplyShadow(verts, this.effectColor, start, verts.Count, scaledDistance.x, 0);
             start = end;
             end = verts.Count;
 
             // left
-            this.ApplyShadow(verts, this.effectColor, start, verts.Count, -flagDistance.x, 0);
+            this.ApplyShadow(verts, this.effectColor, start, verts.Count, -scaledDistance.x, 0);
             start = end;
             end = verts.Count;
 
             // up
-            this.ApplyShadow(verts, this.effectColor, start, verts.Count, 0, flagDistance.y);
+            this.ApplyShadow(verts, this.effectColor, start, verts.Count, 0, scaledDistance.y);
             start = end;
             end = verts.Count;
 
             // down
-            this.ApplyShadow(verts, this.effectColor, start, verts.Count, 0, -flagDistance.y);
+            this.ApplyShadow(verts, this.effectColor, start, verts.Count, 0, -scaledDistance.y);
 
             // The whole triangle stream is replaced by shadows plus originals, so the vertex count
             // grows ninefold.
