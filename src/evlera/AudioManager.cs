@@ -10,7 +10,7 @@ namespace evlera
     /// </summary>
     public class AudioManager : MonoSingleton<AudioManager>
     {
-        private Dictionary<int, string> audioCommomStageDictionary;
+        private Dictionary<int, string> audioCommonStageDictionary;
 
         private Dictionary<int, string> audioStartDictionary;
 
@@ -56,138 +56,119 @@ namespace evlera
         public AudioManager()
         {
             // 共通
-            var temp1 = new Dictionary<int, string>();
-            temp1.Add(0, "button63"); // ボタン1
-            temp1.Add(1, "button65"); // ボタン2
-            temp1.Add(2, "button26"); // ボタンキャンセル
-            temp1.Add(3, string.Empty); // システム表示
-            temp1.Add(4, string.Empty); // システム非表示
-            temp1.Add(5, "sei_ge_todana_op01"); // アイテムドア表示
-            temp1.Add(6, "sei_ge_todana_cl01"); // アイテムドア非表示
-            temp1.Add(7, "sei_ge_todana_op01"); // スキルドア表示
-            temp1.Add(8, "sei_ge_todana_cl01"); // スキルドア非表示
-            temp1.Add(9, "door-cl01"); // リツイートドア表示
-            temp1.Add(10, "door_gacha"); // ガチャ表示
-            temp1.Add(11, "enemy-advent1"); // 出現
-            audioCommomStageDictionary = temp1;
+            audioCommonStageDictionary = new Dictionary<int, string>();
+            audioCommonStageDictionary.Add(0, "button63"); // ボタン1
+            audioCommonStageDictionary.Add(1, "button65"); // ボタン2
+            audioCommonStageDictionary.Add(2, "button26"); // ボタンキャンセル
+            audioCommonStageDictionary.Add(3, string.Empty); // システム表示
+            audioCommonStageDictionary.Add(4, string.Empty); // システム非表示
+            audioCommonStageDictionary.Add(5, "sei_ge_todana_op01"); // アイテムドア表示
+            audioCommonStageDictionary.Add(6, "sei_ge_todana_cl01"); // アイテムドア非表示
+            audioCommonStageDictionary.Add(7, "sei_ge_todana_op01"); // スキルドア表示
+            audioCommonStageDictionary.Add(8, "sei_ge_todana_cl01"); // スキルドア非表示
+            audioCommonStageDictionary.Add(9, "door-cl01"); // リツイートドア表示
+            audioCommonStageDictionary.Add(10, "door_gacha"); // ガチャ表示
+            audioCommonStageDictionary.Add(11, "enemy-advent1"); // 出現
 
             // タイトル
-            var temp2 = new Dictionary<int, string>();
-            temp2.Add(0, "sei_ge_chaimu08"); // ゲームスタート
-            audioStartDictionary = temp2;
+            audioStartDictionary = new Dictionary<int, string>();
+            audioStartDictionary.Add(0, "sei_ge_chaimu08"); // ゲームスタート
 
             // ホーム
-            var temp3 = new Dictionary<int, string>();
-            temp3.Add(0, "button10"); // ストーリーを読むボタン
-            audioStage01Dictionary = temp3;
+            audioStage01Dictionary = new Dictionary<int, string>();
+            audioStage01Dictionary.Add(0, "button10"); // ストーリーを読むボタン
 
             // ダグの家
-            var temp4 = new Dictionary<int, string>();
-            temp4.Add(0, "sei_ge_zaku01"); // 本棚アタック時
-            temp4.Add(1, "hyun1"); // 本棚に隠れる
-            audioStage02Dictionary = temp4;
+            audioStage02Dictionary = new Dictionary<int, string>();
+            audioStage02Dictionary.Add(0, "sei_ge_zaku01"); // 本棚アタック時
+            audioStage02Dictionary.Add(1, "hyun1"); // 本棚に隠れる
 
             // 街
-            var temp5 = new Dictionary<int, string>();
-            temp5.Add(0, "Motion-Eating01-1"); // キャンディー時
-            temp5.Add(1, "sei_ge_otosu_dosa02"); // 物を落とすボタン
-            temp5.Add(2, "button10"); // ゴミカスボタン
-            audioStage04Dictionary = temp5;
+            audioStage04Dictionary = new Dictionary<int, string>();
+            audioStage04Dictionary.Add(0, "Motion-Eating01-1"); // キャンディー時
+            audioStage04Dictionary.Add(1, "sei_ge_otosu_dosa02"); // 物を落とすボタン
+            audioStage04Dictionary.Add(2, "button10"); // ゴミカスボタン
 
             // ダグ研(研究所)
-            var temp6 = new Dictionary<int, string>();
-            temp6.Add(0, "sei_ge_kurakka01"); // 暗くする
-            temp6.Add(1, "sei_ge_door_rock01"); // キーカード
-            temp6.Add(2, "sen_mi_b_raifuru"); // ファイア
-            audioStage05Dictionary = temp6;
+            audioStage05Dictionary = new Dictionary<int, string>();
+            audioStage05Dictionary.Add(0, "sei_ge_kurakka01"); // 暗くする
+            audioStage05Dictionary.Add(1, "sei_ge_door_rock01"); // キーカード
+            audioStage05Dictionary.Add(2, "sen_mi_b_raifuru"); // ファイア
 
             // ダグ研(スウォーム)
-            var temp7 = new Dictionary<int, string>();
-            temp7.Add(0, "magic05"); // キノコ取る
-            temp7.Add(1, "aura"); // 怒り
-            temp7.Add(2, "ta_ta_howan"); // つるはしイベント
-            audioStage06Dictionary = temp7;
+            audioStage06Dictionary = new Dictionary<int, string>();
+            audioStage06Dictionary.Add(0, "magic05"); // キノコ取る
+            audioStage06Dictionary.Add(1, "aura"); // 怒り
+            audioStage06Dictionary.Add(2, "ta_ta_howan"); // つるはしイベント
 
             // ダグ研(武器部屋)
-            var temp8 = new Dictionary<int, string>();
-            temp8.Add(0, "sen_ka_heirappa04"); // 武器クリック
-            audioStage07Dictionary = temp8;
+            audioStage07Dictionary = new Dictionary<int, string>();
+            audioStage07Dictionary.Add(0, "sen_ka_heirappa04"); // 武器クリック
 
             // ダグ研(勇者部屋)
-            var temp9 = new Dictionary<int, string>();
-            temp9.Add(0, "ta_ta_byun01"); // 石像
-            temp9.Add(1, "sen_ka_heirappa01"); // 読む
-            audioStage08Dictionary = temp9;
+            audioStage08Dictionary = new Dictionary<int, string>();
+            audioStage08Dictionary.Add(0, "ta_ta_byun01"); // 石像
+            audioStage08Dictionary.Add(1, "sen_ka_heirappa01"); // 読む
 
             // ボス(転送装置)
-            var temp10 = new Dictionary<int, string>();
-            temp10.Add(0, "Motion-Pop09-1"); // コンバート表示
-            temp10.Add(1, "door-cl01"); // アイテムドア表示
-            audioStage11Dictionary = temp10;
+            audioStage11Dictionary = new Dictionary<int, string>();
+            audioStage11Dictionary.Add(0, "Motion-Pop09-1"); // コンバート表示
+            audioStage11Dictionary.Add(1, "door-cl01"); // アイテムドア表示
 
             // デススウォーム
-            var temp11 = new Dictionary<int, string>();
-            temp11.Add(0, "crows1"); // スモークキノコ
-            temp11.Add(1, "wrench"); // レンチ
-            temp11.Add(2, "grill_open"); // グリラーの口
-            audioStage12Dictionary = temp11;
+            audioStage12Dictionary = new Dictionary<int, string>();
+            audioStage12Dictionary.Add(0, "crows1"); // スモークキノコ
+            audioStage12Dictionary.Add(1, "wrench"); // レンチ
+            audioStage12Dictionary.Add(2, "grill_open"); // グリラーの口
 
             // デススウォーム宇宙
-            var temp12 = new Dictionary<int, string>();
-            temp12.Add(0, "Motion-Eating01-1"); // キャンディー時
-            temp12.Add(1, "Onmtp-Pop02-1"); // 対戦出現
-            temp12.Add(2, "sei_ge_otosu_dosa02"); // 物を落とすボタン
-            audioStage13Dictionary = temp12;
+            audioStage13Dictionary = new Dictionary<int, string>();
+            audioStage13Dictionary.Add(0, "Motion-Eating01-1"); // キャンディー時
+            audioStage13Dictionary.Add(1, "Onmtp-Pop02-1"); // 対戦出現
+            audioStage13Dictionary.Add(2, "sei_ge_otosu_dosa02"); // 物を落とすボタン
 
             // クマの人形
-            var temp13 = new Dictionary<int, string>();
-            temp13.Add(0, "ta_ge_harp01"); // 調べる
-            temp13.Add(1, "ta_ta_doron01"); // 人形にア・オ・ス・ウタイイン
-            audioStage14Dictionary = temp13;
+            audioStage14Dictionary = new Dictionary<int, string>();
+            audioStage14Dictionary.Add(0, "ta_ge_harp01"); // 調べる
+            audioStage14Dictionary.Add(1, "ta_ta_doron01"); // 人形にア・オ・ス・ウタイイン
 
             // 庭
-            var temp14 = new Dictionary<int, string>();
-            temp14.Add(0, "sei_ge_door_rock01"); // キーカード
-            temp14.Add(1, "Onmtp-Impact06-1"); // 右のテレビ
-            audioStage15Dictionary = temp14;
+            audioStage15Dictionary = new Dictionary<int, string>();
+            audioStage15Dictionary.Add(0, "sei_ge_door_rock01"); // キーカード
+            audioStage15Dictionary.Add(1, "Onmtp-Impact06-1"); // 右のテレビ
 
             // 戦闘
-            var temp15 = new Dictionary<int, string>();
-            temp15.Add(0, "meka_ge_renji_chin01"); // 巨大スタンプ
-            temp15.Add(1, "burn"); // 炎
-            temp15.Add(2, "wind_blow"); // アテンション
-            temp15.Add(3, "ta_noise"); // ガイド非表示
-            audioStage16Dictionary = temp15;
+            audioStage16Dictionary = new Dictionary<int, string>();
+            audioStage16Dictionary.Add(0, "meka_ge_renji_chin01"); // 巨大スタンプ
+            audioStage16Dictionary.Add(1, "burn"); // 炎
+            audioStage16Dictionary.Add(2, "wind_blow"); // アテンション
+            audioStage16Dictionary.Add(3, "ta_noise"); // ガイド非表示
 
             // 魔王
-            var temp16 = new Dictionary<int, string>();
-            temp16.Add(0, "sei_ge_door_rock01"); // 消滅
-            temp16.Add(1, "sen_ge_pokapoka02"); // エンブレム
-            temp16.Add(2, "meka_ge_gate02"); // ゲートオープン
-            temp16.Add(3, "swords01"); // ハニースティック
-            temp16.Add(4, "swords02"); // 地獄の炎
-            temp16.Add(5, "swords03"); // 表示制限
-            audioStage17Dictionary = temp16;
+            audioStage17Dictionary = new Dictionary<int, string>();
+            audioStage17Dictionary.Add(0, "sei_ge_door_rock01"); // 消滅
+            audioStage17Dictionary.Add(1, "sen_ge_pokapoka02"); // エンブレム
+            audioStage17Dictionary.Add(2, "meka_ge_gate02"); // ゲートオープン
+            audioStage17Dictionary.Add(3, "swords01"); // ハニースティック
+            audioStage17Dictionary.Add(4, "swords02"); // 地獄の炎
+            audioStage17Dictionary.Add(5, "swords03"); // 表示制限
 
             // 第四層
-            var temp17 = new Dictionary<int, string>();
-            temp17.Add(0, "magic05"); // キノコ取る
-            temp17.Add(1, "cat_threat"); // ネコ
-            temp17.Add(2, "magic05"); // タコ焼き
-            audioStage18Dictionary = temp17;
+            audioStage18Dictionary = new Dictionary<int, string>();
+            audioStage18Dictionary.Add(0, "magic05"); // キノコ取る
+            audioStage18Dictionary.Add(1, "cat_threat"); // ネコ
+            audioStage18Dictionary.Add(2, "magic05"); // タコ焼き
 
             // 隠し部屋
-            var temp18 = new Dictionary<int, string>();
-            temp18.Add(0, "sei_ge_door_rock01"); // 扉が開く
-            temp18.Add(1, "sen_ge_panchi12"); // 開けるボタン
-            audioStage19Dictionary = temp18;
+            audioStage19Dictionary = new Dictionary<int, string>();
+            audioStage19Dictionary.Add(0, "sei_ge_door_rock01"); // 扉が開く
+            audioStage19Dictionary.Add(1, "sen_ge_panchi12"); // 開けるボタン
 
             // チャット
-            var temp19 = new Dictionary<int, string>();
-            temp19.Add(0, "Knife"); // 包丁
-            temp19.Add(1, "Robot"); // 大砲
-            temp19.Add(2, "sei_ge_door_rock01"); // ブラインド
-            audioStage20Dictionary = temp19;
+            audioStage20Dictionary = new Dictionary<int, string>();
+            audioStage20Dictionary.Add(0, "Knife"); // 包丁
+            audioStage20Dictionary.Add(1, "Robot"); // 大砲
+            audioStage20Dictionary.Add(2, "sei_ge_door_rock01"); // ブラインド
         }
 
         /// <summary>
@@ -216,7 +197,7 @@ namespace evlera
             {
                 case AudioStageEnums.Common:
                     // For example, Play(Stage17, 4) loads AudioSEPath + "swords02".
-                    path = audioCommomStageDictionary[placeIndex];
+                    path = audioCommonStageDictionary[placeIndex];
                     // Resources.Load returns null when no asset exists at the path, and that null
                     // clip is still assigned below.
                     clip = Resources.Load<AudioClip>(ResourcesConsts.AudioSEPath + path);
