@@ -17,10 +17,6 @@ public class CircleOutline : ModifiedShadow
     [SerializeField]
     private int m_sampleIncrement = 2;
 
-    public CircleOutline()
-    {
-    }
-
     public int circleCount
     {
         get

@@ -5,10 +5,6 @@ using Firebase.Messaging;
 
 public class FirebaseCloudMessageManager : MonoBehaviour
 {
-    public FirebaseCloudMessageManager()
-    {
-    }
-
     /// <summary>
     /// Both handlers only write to the Unity log.
     /// </summary>

@@ -4,10 +4,6 @@ using UnityEngine.UI;
 
 public class ModifiedShadow : Shadow
 {
-    public ModifiedShadow()
-    {
-    }
-
     /// <summary>
     /// Turns the mesh into a flat vertex list so ModifyVertices can append copies, then rebuilds
     /// the mesh from that list.

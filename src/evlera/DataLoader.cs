@@ -4,10 +4,6 @@ namespace evlera
 {
     public class DataLoader
     {
-        public DataLoader()
-        {
-        }
-
         /// <summary>
         /// Each asset is optional. If it is not found under Resources, the manager's models keep
         /// whatever they held before.

@@ -6,10 +6,6 @@ namespace evlera
     {
         public const string DataKeyLocalize = "localize";
 
-        public DataManager()
-        {
-        }
-
         /// <summary>
         /// The value comes first and the key second, the reverse of this method's parameters.
         /// </summary>
