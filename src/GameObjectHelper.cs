@@ -4,7 +4,7 @@ using System;
 public class GameObjectHelper : MonoBehaviour {
     public Action ActiveCallback;
     public Action DisableCallback;
-    public Action DestoryCallback;
+    public Action DestroyCallback;
 
 	/// <summary>
 	/// Each callback is optional, and unassigned ones are skipped.
@@ -19,6 +19,6 @@ public class GameObjectHelper : MonoBehaviour {
     }
 
     public void OnDestroy() {
-        if (DestoryCallback != null) DestoryCallback();
+        if (DestroyCallback != null) DestroyCallback();
     }
 }

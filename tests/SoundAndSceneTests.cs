@@ -9,7 +9,7 @@ public class SceneProbe : BaseMonoBehaviour
 {
     public string log = "";
     protected override void StartView() { log += "S"; }
-    protected override void UpateView() { log += "U"; }
+    protected override void UpdateView() { log += "U"; }
     public override void NotifyDestroy() { log += "D"; }
     public void OnArrive() { log += "A"; }
 }
@@ -97,7 +97,7 @@ public class SoundAndSceneTests : Scene
         {
             ActiveCallback = (System.Action)(() => log += "A"),
             DisableCallback = (System.Action)(() => log += "X"),
-            DestoryCallback = (System.Action)(() => log += "D"),
+            DestroyCallback = (System.Action)(() => log += "D"),
         });
         helper.gameObject.SetActive(false);
         Object.Destroy(helper.gameObject);

@@ -20,7 +20,7 @@ namespace evlera
 
         private void Update()
         {
-            UpateView();
+            UpdateView();
         }
 
         private void OnDestroy()
@@ -44,7 +44,7 @@ namespace evlera
         {
         }
 
-        protected virtual void UpateView()
+        protected virtual void UpdateView()
         {
         }
 
