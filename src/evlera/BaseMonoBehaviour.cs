@@ -34,9 +34,9 @@ namespace evlera
         /// </summary>
         public virtual void Init()
         {
-            if (!LoadSceneHelper.IsLoadedScene("Bootstrap"))
+            if (!LoadSceneHelper.IsLoadedScene(SceneConsts.Bootstrap))
             {
-                LoadSceneHelper.Load("Bootstrap");
+                LoadSceneHelper.Load(SceneConsts.Bootstrap);
             }
         }
 

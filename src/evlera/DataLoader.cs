@@ -11,14 +11,14 @@ namespace evlera
         public void LoadMasterData()
         {
             // マスターアイテムロード
-            var scriptableObject = Resources.Load<MaItemScriptableObject>("ScriptableObjects/MaItems");
+            var scriptableObject = Resources.Load<MaItemScriptableObject>(ScriptableObjectPath.MaItems);
             if (scriptableObject != null)
             {
                 MaItemModelManager.Instance.MaItemModels = scriptableObject.maItemModels;
             }
 
             // マスターステージロード
-            var stageScriptableObject = Resources.Load<MaStageScriptableObject>("ScriptableObjects/MaStages");
+            var stageScriptableObject = Resources.Load<MaStageScriptableObject>(ScriptableObjectPath.MaStages);
             if (stageScriptableObject != null)
             {
                 MaStageModelManager.Instance.MaStageModels = stageScriptableObject.maStageModels;

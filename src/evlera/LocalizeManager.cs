@@ -17,7 +17,7 @@ namespace evlera {
             var localizeStr = MonoSingleton<DataManager>.Instance.GetData<string>(EasySaveKeyConsts.Localize);
             if (string.IsNullOrEmpty(localizeStr)) {
                 var lang = Application.systemLanguage.ToString();
-                languageType = lang == "Japanese" ? "Japanese" : "English";
+                languageType = lang == "Japanese" ? LocalizeTypeConsts.JA : LocalizeTypeConsts.EN;
                 MonoSingleton<DataManager>.Instance.SaveData<string>(EasySaveKeyConsts.Localize, languageType);
             } else {
                 languageType = localizeStr;

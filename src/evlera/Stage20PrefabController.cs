@@ -137,8 +137,8 @@ namespace evlera
             // stage is unloaded.
             yield return new WaitForSeconds(0.5f);
             
-            LoadSceneHelper.Load("Ending");
-            LoadSceneHelper.UnLoad("Stage");
+            LoadSceneHelper.Load(SceneConsts.Ending);
+            LoadSceneHelper.UnLoad(SceneConsts.Stage);
         }
 
         public void OnClickRobot()
